@@ -64,6 +64,18 @@ namespace procIDStatus
         }
         public static int doProcessKill(string[] args)
         {
+            System.Console.WriteLine("In process kill");
+            Process[] processlist = Process.GetProcesses();
+            for (int i = 0; i < processlist.Length; i++)
+            {
+                if (args[1].Trim() == Convert.ToString(processlist[i].Id))
+                {
+                    processlist[i].Kill();
+                    System.Console.WriteLine("Killed the process!!!!!!");
+                    return 1;
+                }
+            }
+
             return 0;
         }
     }

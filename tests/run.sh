@@ -15,6 +15,11 @@ ok "/c of a running process: says so" "$(grep -c 'Found the process' <<< "$out")
 kill "$pid"; wait "$pid" 2> /dev/null
 "$tool" /c "$pid" > /dev/null; ok "/c once the process is gone: exit code" $? 0
 
+sleep 60 & pid=$!
+"$tool" /k "$pid" > /dev/null; ok "/k of a running process: exit code" $? 1
+{ wait "$pid"; } 2> /dev/null; ok "/k of a running process: killed" $? 137
+"$tool" /k "$pid" > /dev/null; ok "/k once the process is gone: exit code" $? 0
+
 "$tool" /c > /dev/null; ok "a single argument: exit code" $? 255
 
 echo "$pass passed, $fail failed"
