@@ -17,7 +17,7 @@ kill "$pid"; wait "$pid" 2> /dev/null
 
 sleep 60 & pid=$!
 "$tool" /k "$pid" > /dev/null; ok "/k of a running process: exit code" $? 1
-{ wait "$pid"; } 2> /dev/null; ok "/k of a running process: killed" $? 137
+wait "$pid" 2> /dev/null; ok "/k of a running process: killed" $? 137
 "$tool" /k "$pid" > /dev/null; ok "/k once the process is gone: exit code" $? 0
 
 "$tool" /c > /dev/null; ok "a single argument: exit code" $? 255
