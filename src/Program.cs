@@ -19,15 +19,13 @@ namespace procIDStatus
                 // "x/c" also match; "/c" is tested before "/k".
                 if (args[0].Contains("/c"))
                 {
-                    int theReturn = doProcessCheck(args);
                     // Exit ends the process here, so the return after it never runs.
-                    Environment.Exit(theReturn);
+                    Environment.Exit(doProcessCheck(args));
                     return;
                 }
                 else if (args[0].Contains("/k"))
                 {
-                    int theReturn = doProcessKill(args);
-                    Environment.Exit(theReturn);
+                    Environment.Exit(doProcessKill(args));
                     return;
                 }
             }
